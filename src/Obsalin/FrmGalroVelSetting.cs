@@ -181,7 +181,7 @@ namespace Obsalin
                     }
                     else
                     {
-                        var a1 = FilterPhoneInitial.Text.Split(Module1.SERT("ꀲ", 1596170245), StringSplitOptions.None);
+                        var a1 = FilterPhoneInitial.Text.Split(new[] { Module1.SERT("ꀲ", 1596170245) }, StringSplitOptions.None);
                         var l1 = new List<string>();
                         foreach (var i1 in a1)
                         {
