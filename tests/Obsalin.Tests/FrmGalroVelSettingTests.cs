@@ -50,5 +50,108 @@ namespace Obsalin.Tests
                 Assert.Equal(FormTexts.Current.FilterBlockedUrls, Get<Label>(form, "LblFilterUrls").Text);
             }
         }
+
+        [Fact]
+        public void TranslateFormShowsChangedTexts()
+        {
+            var old = FormTexts.Current.Seconds;
+            using (var form = Show(new AppSession("olx", "OLX", new AppSettings())))
+            {
+                FormTexts.Current.Seconds = "segundos";
+                form.TranslateForm();
+                Assert.Equal("segundos", Get<Label>(form, "LblSecond2").Text);
+            }
+            FormTexts.Current.Seconds = old;
+        }
+
+        [Fact]
+        public void OkWritesFieldsToSettings()
+        {
+            var session = new AppSession("olx", "OLX", new AppSettings());
+            session.LastUpdate = DateTime.MinValue;
+            using (var form = Show(session))
+            {
+                for (var i = 0; i < Intervals.Length; i++) Get<TextBox>(form, Intervals[i]).Text = (10 + i).ToString();
+                Get<TextBox>(form, "FilterUrls").Text = "a.com";
+                Get<TextBox>(form, "FilterPhoneInitial").Text = "55";
+                Get<Button>(form, "btnOK").PerformClick();
+            }
+            var cfg = session.Cfg;
+            Assert.Equal(new[] { 10, 11, 12, 13, 14, 15 }, new[] { cfg.IntervalListMin, cfg.IntervalListMax, cfg.IntervalNextPageMin, cfg.IntervalNextPageMax, cfg.IntervalDetailMin, cfg.IntervalDetailMax });
+            Assert.Equal("a.com", cfg.FilterUrls);
+            Assert.Equal("55", cfg.FilterPhoneInitial);
+            Assert.Equal("+52 ", cfg.PhoneFormat);
+            Assert.Equal(DateTimeKind.Utc, session.LastUpdate.Kind);
+        }
+
+        [Fact]
+        public void OkWithBadIntervalLogsAndStopsThere()
+        {
+            var session = new AppSession("olx", "OLX", new AppSettings());
+            var stamp = session.LastUpdate;
+            var console = Console.Out;
+            var log = new StringWriter();
+            Console.SetOut(log);
+            try
+            {
+                using (var form = Show(session))
+                {
+                    Get<TextBox>(form, "IntervalListMax").Text = "9";
+                    Get<TextBox>(form, "IntervalNextPageMin").Text = "x";
+                    Get<TextBox>(form, "IntervalDetailMax").Text = "8";
+                    Get<Button>(form, "btnOK").PerformClick();
+                }
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            var message = Assert.Throws<FormatException>(() => Convert.ToInt32("x")).Message;
+            Assert.Contains("btnOK_Click #3 : " + message, log.ToString());
+            Assert.Equal(9, session.Cfg.IntervalListMax);
+            Assert.Equal(1, session.Cfg.IntervalNextPageMin);
+            Assert.Equal(5, session.Cfg.IntervalDetailMax);
+            Assert.Equal(stamp, session.LastUpdate);
+        }
+
+        [Fact]
+        public void ResetShowsDefaults()
+        {
+            var cfg = new AppSettings { IsSaveOnlyHasPhone = true, IntervalDetailMax = 9, FilterUrls = "a.com" };
+            using (var form = Show(new AppSession("olx", "OLX", cfg)))
+            {
+                Get<Button>(form, "BtnReset").PerformClick();
+                Assert.Equal("5", Get<TextBox>(form, "IntervalDetailMax").Text);
+                Assert.Equal("", Get<TextBox>(form, "FilterUrls").Text);
+                Assert.False(Get<CheckBox>(form, "IsSaveOnlyHasPhone").Checked);
+            }
+        }
+
+        [Fact]
+        public void PhoneFilterAndFormatWriteAtOnce()
+        {
+            var session = new AppSession("olx", "OLX", new AppSettings { PhoneFormat = "" });
+            using (var form = Show(session))
+            {
+                Get<ComboBox>(form, "PhoneFormat").SelectedIndex = 0;
+                Assert.Equal("+52 ", session.Cfg.PhoneFormat);
+                Get<TextBox>(form, "FilterPhoneInitial").Text = "55";
+                Assert.Equal("55", session.Cfg.FilterPhoneInitial);
+                var info = Get<Label>(form, "FilterPhoneInitialInfo").Text;
+                Assert.StartsWith("55", info);
+                Assert.EndsWith(FormTexts.Current.PhoneInitial, info);
+            }
+        }
+
+        [Fact]
+        public void SaveOnlyHasPhoneWritesAtOnce()
+        {
+            var session = new AppSession("olx", "OLX", new AppSettings());
+            using (var form = Show(session))
+            {
+                Get<CheckBox>(form, "IsSaveOnlyHasPhone").Checked = true;
+                Assert.True(session.Cfg.IsSaveOnlyHasPhone);
+            }
+        }
     }
 }
