@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
+using Mapster;
 using Sunny.UI;
 
 namespace Obsalin
@@ -87,6 +88,7 @@ namespace Obsalin
         private void btnOK_Click(object sender, EventArgs e)
         {
             var step = 0;
+            var saved = Session.Cfg.Adapt<AppSettings>();
             try
             {
                 step = 1;
@@ -117,6 +119,9 @@ namespace Obsalin
             catch (Exception E)
             {
                 App.Debug($"btnOK_Click #{step} : {E.Message}", Module1.SERT("簕簲簺簳", 679705688));
+                saved.Adapt(Session.Cfg);
+                DialogResult = DialogResult.None;
+                MessageBox.Show(this, E.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         private void FilterPhoneInitial_TextChanged(object sender, EventArgs e)
@@ -154,7 +159,7 @@ namespace Obsalin
             LblOptions.Text = CT.Options;
             IsSaveOnlyHasPhone.Text = CT.IsSaveOnlyHasPhone;
             LblInterval.Text = CT.Interval;
-            LblIntervalList.Text = CT.GetDetail;
+            LblIntervalList.Text = CT.GetList;
             LblIntervalNextPage.Text = CT.NextPage;
             LblIntervalDetail.Text = CT.GetDetail;
             LblSecond1.Text = CT.Seconds;

@@ -85,21 +85,33 @@ namespace Obsalin.Tests
         }
 
         [Fact]
-        public void OkWithBadIntervalLogsAndStopsThere()
+        public void OkWithBadIntervalShowsErrorAndKeepsSettings()
         {
             var session = new AppSession("olx", "OLX", new AppSettings());
             var stamp = session.LastUpdate;
             var console = Console.Out;
             var log = new StringWriter();
             Console.SetOut(log);
+            string shown = null;
             try
             {
                 using (var form = Show(session))
+                using (var timer = new Timer { Interval = 100 })
                 {
+                    // Closes the error box that OK opens, and notes its caption.
+                    timer.Tick += (s, e) =>
+                    {
+                        var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
+                        if (box == null) return;
+                        shown = box.Text;
+                        box.Close();
+                    };
+                    timer.Start();
                     Get<TextBox>(form, "IntervalListMax").Text = "9";
                     Get<TextBox>(form, "IntervalNextPageMin").Text = "x";
                     Get<TextBox>(form, "IntervalDetailMax").Text = "8";
                     Get<Button>(form, "btnOK").PerformClick();
+                    Assert.Equal(DialogResult.None, form.DialogResult);
                 }
             }
             finally
@@ -108,7 +120,8 @@ namespace Obsalin.Tests
             }
             var message = Assert.Throws<FormatException>(() => Convert.ToInt32("x")).Message;
             Assert.Contains("btnOK_Click #3 : " + message, log.ToString());
-            Assert.Equal(9, session.Cfg.IntervalListMax);
+            Assert.Equal(FormTexts.Current.Options, shown);
+            Assert.Equal(5, session.Cfg.IntervalListMax);
             Assert.Equal(1, session.Cfg.IntervalNextPageMin);
             Assert.Equal(5, session.Cfg.IntervalDetailMax);
             Assert.Equal(stamp, session.LastUpdate);
