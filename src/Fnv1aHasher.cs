@@ -2,16 +2,16 @@ internal sealed class Fnv1aHasher
 {
     internal static uint ComputeStringHash(string s)
     {
-        uint num = default(uint);
+        uint hash = 0;
         // Null gives 0 and empty gives the seed; each whole char is mixed.
         if (s != null)
         {
-            num = 2166136261u;
-            for (int num2 = 0; num2 < s.Length; num2++)
+            hash = 2166136261u;
+            for (int i = 0; i < s.Length; i++)
             {
-                num = (s[num2] ^ num) * 16777619u;
+                hash = (s[i] ^ hash) * 16777619u;
             }
         }
-        return num;
+        return hash;
     }
 }
