@@ -1,4 +1,3 @@
-using Obsalin;
 using System.Diagnostics;
 
 namespace Obsalin
@@ -12,21 +11,21 @@ namespace Obsalin
         /// Hidden from the debugger so only the properties appear.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string ra;
+        private string _pincode;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string rb;
+        private string _addressLine1;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string rc;
+        private string _addressLine2;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string rd;
+        private string _locality;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string re;
+        private string _city;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string rf;
+        private string _state;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string rg;
+        private string _latitude;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string rh;
+        private string _longitude;
         /// <summary>
         /// Kept as a string so leading zeros survive. If bound by name, the capital P is the key
         /// written.
@@ -35,66 +34,66 @@ namespace Obsalin
         {
             get
             {
-                return ra;
+                return _pincode;
             }
             set
             {
-                ra = value;
+                _pincode = value;
             }
         }
         public string addressLine1
         {
             get
             {
-                return rb;
+                return _addressLine1;
             }
             set
             {
-                rb = value;
+                _addressLine1 = value;
             }
         }
         public string addressLine2
         {
             get
             {
-                return rc;
+                return _addressLine2;
             }
             set
             {
-                rc = value;
+                _addressLine2 = value;
             }
         }
         public string locality
         {
             get
             {
-                return rd;
+                return _locality;
             }
             set
             {
-                rd = value;
+                _locality = value;
             }
         }
         public string city
         {
             get
             {
-                return re;
+                return _city;
             }
             set
             {
-                re = value;
+                _city = value;
             }
         }
         public string state
         {
             get
             {
-                return rf;
+                return _state;
             }
             set
             {
-                rf = value;
+                _state = value;
             }
         }
         /// <summary>
@@ -104,22 +103,22 @@ namespace Obsalin
         {
             get
             {
-                return rg;
+                return _latitude;
             }
             set
             {
-                rg = value;
+                _latitude = value;
             }
         }
         public string longitude
         {
             get
             {
-                return rh;
+                return _longitude;
             }
             set
             {
-                rh = value;
+                _longitude = value;
             }
         }
         public OlxShowroomAddress()

@@ -1,4 +1,3 @@
-using Obsalin;
 using System.Diagnostics;
 
 namespace Obsalin
@@ -12,33 +11,33 @@ namespace Obsalin
         /// Hidden from the debugger so only the properties appear.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string qw;
+        private string _externalId;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int qx;
+        private int _height;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private long qy;
+        private long _id;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string qz;
+        private string _url;
         public string external_id
         {
             get
             {
-                return qw;
+                return _externalId;
             }
             set
             {
-                qw = value;
+                _externalId = value;
             }
         }
         public int height
         {
             get
             {
-                return qx;
+                return _height;
             }
             set
             {
-                qx = value;
+                _height = value;
             }
         }
         /// <summary>
@@ -48,22 +47,22 @@ namespace Obsalin
         {
             get
             {
-                return qy;
+                return _id;
             }
             set
             {
-                qy = value;
+                _id = value;
             }
         }
         public string url
         {
             get
             {
-                return qz;
+                return _url;
             }
             set
             {
-                qz = value;
+                _url = value;
             }
         }
         public OlxUserImages()
