@@ -112,7 +112,7 @@ namespace Obsalin
             this.ClientSize = new Size(520, 395);
             this.Controls.Add(this.Tab1);
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
-            this.Load += new System.EventHandler(this.FrmInstagramSetting_Load);
+            this.Load += new System.EventHandler(this.FrmGalroVelSetting_Load);
         }
 
         /// <summary>
