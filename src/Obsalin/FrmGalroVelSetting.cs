@@ -178,7 +178,7 @@ namespace Obsalin
 
                 if (!string.IsNullOrEmpty(PhoneFormat.Text) && (!string.IsNullOrEmpty(FilterPhoneInitial.Text)))
                 {
-                    var b1 = StringHelper.GetBetween(PhoneFormat.Text, Module1.SERT("濽", 2089709521), Module1.SERT("쿓", 1510199286));
+                    var countryCode = StringHelper.GetBetween(PhoneFormat.Text, Module1.SERT("濽", 2089709521), Module1.SERT("쿓", 1510199286));
 
                     if (string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
@@ -186,14 +186,14 @@ namespace Obsalin
                     }
                     else
                     {
-                        var a1 = FilterPhoneInitial.Text.Split(new[] { Module1.SERT("ꀲ", 1596170245) }, StringSplitOptions.None);
-                        var l1 = new List<string>();
-                        foreach (var i1 in a1)
+                        var prefixes = FilterPhoneInitial.Text.Split(new[] { Module1.SERT("ꀲ", 1596170245) }, StringSplitOptions.None);
+                        var patterns = new List<string>();
+                        foreach (var prefix in prefixes)
                         {
-                            l1.Add(b1 + i1 + Module1.SERT("\uE77F\uE77F", 1309337347));
+                            patterns.Add(countryCode + prefix + Module1.SERT("\uE77F\uE77F", 1309337347));
                         }
 
-                        res = string.Join(Module1.SERT("㦉㦅", 1543453089), l1);
+                        res = string.Join(Module1.SERT("㦉㦅", 1543453089), patterns);
                     }
                 }
             }
